@@ -1,0 +1,23 @@
+using UnityEngine;
+using System.Collections;
+
+public class Admob_Banner_Hide: MonoBehaviour {
+
+	/// <summary>
+	/// Polls once a second and hides the banner only while a run is in progress (canPlay true), so
+	/// it keeps reappearing banners hidden during play.
+	/// </summary>
+	void Start () {
+		StartCoroutine (HideBanner ());
+	}
+
+	public IEnumerator HideBanner(){
+		bool x = true;
+
+		while (true) {
+			yield return new WaitForSeconds (1f);
+			if(Controller.canPlay == x)
+			AdmobAd.Instance ().HideBannerAd ();
+		}
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Pause : MonoBehaviour
+{
+	public GameObject pause;
+
+	public void Update()
+	{
+		var x = true;
+		// Pauses only during play and only once; canPlay false blocks a second pause overlay.
+		if (Input.GetKeyUp(KeyCode.Escape) && !Controller.paused && Controller.canPlay == x)
+		{
+			Instantiate(pause);
+			AudioListener.volume = 0;
+			Controller.canPlay = false;
+			Controller.paused = true;
+			Time.timeScale = 0;
+		}
+		// Reapplied each frame so timeScale always follows the shared paused flag.
+		if (Controller.paused == x)
+		{
+			Time.timeScale = 0;
+		}
+		else
+		{
+			Time.timeScale = 1;
+		}
+	}
+
+	public void OnApplicationPause()
+	{
+		var x = true;
+		// Suspending the app while playing pauses it the same way as the back key.
+		if (!Controller.paused && Controller.canPlay == x)
+		{
+			Time.timeScale = 0;
+			AudioListener.volume = 0;
+			Controller.canPlay = false;
+			Controller.paused = true;
+			Instantiate(pause);
+		}
+	}
+}

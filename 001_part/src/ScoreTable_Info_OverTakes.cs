@@ -1,0 +1,81 @@
+using System;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Results-table count of overtakes, read from Controller each frame.
+/// </summary>
+[Serializable]
+public class ScoreTable_Info_OverTakes : MonoBehaviour
+{
+	public float native_width;
+
+	public float native_height;
+
+	public float xPositionPortrait;
+
+	public float yPositionPortrait;
+
+	public float xSizePortrait;
+
+	public float ySizePortrait;
+
+	public float xPositionLandScape;
+
+	public float yPositionLandScape;
+
+	public float xSizeLandScape;
+
+	public float ySizeLandScape;
+
+	public GUISkin guiSkin;
+
+	public GUIStyle style_1;
+
+	public int depth;
+
+	public string text;
+
+	public ScoreTable_Info_OverTakes()
+	{
+		native_width = 1920f;
+		native_height = 1080f;
+		xPositionPortrait = 1f;
+		yPositionPortrait = 1f;
+		xSizePortrait = 1f;
+		ySizePortrait = 1f;
+		xPositionLandScape = 1f;
+		yPositionLandScape = 1f;
+		xSizeLandScape = 1f;
+		ySizeLandScape = 1f;
+		depth = 1;
+	}
+
+	public virtual void OnGUI()
+	{
+		GUI.depth = depth;
+		GUI.skin = guiSkin;
+		// Rects are authored for 1920x1080; e.g. a 3840x2160 screen doubles every rect.
+		float x = (float)Screen.width / native_width;
+		float y = (float)Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
+		// An 800-wide screen uses the landscape rect regardless of orientation.
+		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape)
+		{
+			if ((bool)GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
+			{
+				SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+			}
+		}
+		else if ((bool)GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
+		{
+			SendMessage("Button", SendMessageOptions.DontRequireReceiver);
+		}
+	}
+
+	public virtual void Update()
+	{
+		// Formatted with "F0", so it shows as a whole number with no decimals.
+		text = Controller.overtakes.ToString("F0");
+	}
+}

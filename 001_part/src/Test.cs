@@ -1,0 +1,49 @@
+/// <summary>
+/// Sets the object's x scale to 0.66 in landscape and to 0 in portrait, which hides it.
+/// </summary>
+[System.Serializable]
+public class Test : UnityEngine.MonoBehaviour
+{
+    public Test() : base()
+    {
+    }
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // An 800-pixel width counts as landscape. The later LandscapeLeft check repeats this one.
+        if (UnityEngine.Screen.width == 800 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeLeft))
+        {
+            float width_ = 0.66f;
+            UnityEngine.Vector3 _ = this.transform.localScale; float temp_0; _.x = temp_0 = width_;
+            UnityEngine.Vector3 __ = this.transform.localScale = _;
+        }
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeRight))
+        {
+            float width_ = 0.66f;
+            UnityEngine.Vector3 _ = this.transform.localScale; float temp_0; _.x = temp_0 = width_;
+            UnityEngine.Vector3 __ = this.transform.localScale = _;
+        }
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeLeft))
+        {
+            float width_ = 0.66f;
+            UnityEngine.Vector3 _ = this.transform.localScale; float temp_0; _.x = temp_0 = width_;
+            UnityEngine.Vector3 __ = this.transform.localScale = _;
+        }
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.Portrait))
+        {
+            // A zero x scale collapses the object in portrait. Other orientations keep the last
+            // scale set.
+            float width_ = 0;
+            UnityEngine.Vector3 _ = this.transform.localScale; float temp_0; _.x = temp_0 = width_;
+            UnityEngine.Vector3 __ = this.transform.localScale = _;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

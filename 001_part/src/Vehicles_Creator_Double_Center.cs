@@ -1,0 +1,41 @@
+using UnityEngine;
+
+//FOR CUSTOM VEHICLE CREATOR SELECTION ADD THIS SCRIPTS TO YOUR MAIN OBJECT AND NECESSARLY IN THE POSITION
+//THIS SCRIPT IS FOR ROAD WITH CENTER ROAD (TWO WAY , 3 LANES) - EXAMPLE SCENES:  LEVEL_2 , LEVEL_4
+
+public class Vehicles_Creator_Double_Center : MonoBehaviour
+{
+
+    /// <summary>
+    /// All default to 1; until set, every pick gives x 1.
+    /// </summary>
+    public float position01 = 1, position02 = 1 , position03 = 1;
+
+    void Start()
+	{
+		// 1 to 3, since the max is excluded; only x changes, once at start.
+		int positionX = Random.Range(1, 4);
+			if (positionX == 1)
+			{
+				float x = position01;
+				Vector3 y = transform.position;
+				y.x = x;
+				transform.position = y;
+			}
+
+			if (positionX == 2)
+			{
+				float x = position02;
+				Vector3 y = transform.position;
+				y.x = x;
+				transform.position = y;
+			}
+            if (positionX == 3)
+			{
+				float x = position03;
+				Vector3 y = transform.position;
+				y.x = x;
+				transform.position = y;
+			}
+	}
+}

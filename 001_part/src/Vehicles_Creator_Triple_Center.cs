@@ -1,0 +1,31 @@
+using UnityEngine;
+
+//FOR CUSTOM VEHICLE CREATOR SELECTION ADD THIS SCRIPTS TO YOUR MAIN OBJECT AND NECESSARLY IN THE POSITION
+//THIS SCRIPT IS FOR ROAD WITH CENTER ROAD (TWO WAY , 3 LANES) - EXAMPLE SCENES:  LEVEL_2 , LEVEL_4
+
+public class Vehicles_Creator_Triple_Center : MonoBehaviour
+{
+
+    public float position01 = 1, position02 = 1;
+
+    void Start()
+    {
+        // 1 or 2, since the max is excluded; x is set once at start, y and z kept.
+        int positionX = Random.Range(1, 3);
+        if (positionX == 1)
+        {
+            float x = position01;
+            Vector3 y = transform.position;
+            y.x = x;
+            transform.position = y;
+        }
+
+        if (positionX == 2)
+        {
+            float x = position02;
+            Vector3 y = transform.position;
+            y.x = x;
+            transform.position = y;
+        }
+    }
+}

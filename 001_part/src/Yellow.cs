@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Yellow : MonoBehaviour
+{
+
+	public void Update()
+	{
+		// Holding the press fires this every frame, so the sound restarts while held.
+		if (Input.GetMouseButton(0) && guiTexture.HitTest(Input.mousePosition))
+		{ audio.Play(); Controller.color = "Yellow"; }
+	}
+
+}
