@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -8,17 +9,21 @@ using Xunit;
 // Builds what a scene holds and drives the engine stand-in as a player would.
 static class Scene
 {
+	static Dictionary<FieldInfo, object> firstValues;
+
 	// A fresh engine, and every static of the scripts back to its first value.
 	public static void Reset()
 	{
 		Engine.Reset();
-		foreach (Type t in typeof(Controller).Assembly.GetTypes())
+		if (firstValues == null)
 		{
-			if (t.IsGenericTypeDefinition) continue;
-			foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-				if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-			if (t.TypeInitializer != null) t.TypeInitializer.Invoke(null, null);
+			firstValues = new Dictionary<FieldInfo, object>();
+			foreach (Type t in typeof(Controller).Assembly.GetTypes())
+				if (!t.IsGenericTypeDefinition)
+					foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+						if (!f.IsLiteral && !f.IsInitOnly) firstValues[f] = f.GetValue(null);
 		}
+		foreach (KeyValuePair<FieldInfo, object> first in firstValues) first.Key.SetValue(null, first.Value);
 	}
 
 	// The first scene's object: the Controller script with its music.
@@ -30,13 +35,59 @@ static class Scene
 		return controller;
 	}
 
-	// Presses the mouse at a screen point (y up) for one frame and releases it on the next.
+	// Boots as the first scene does and waits for the main menu.
+	public static GameObject Boot(string music = "ON")
+	{
+		Reset();
+		PlayerPrefs.SetString("Music", music);
+		GameObject controller = Controller();
+		Engine.Run(6.1f);
+		return controller;
+	}
+
+	// An on-screen button as the menus hold it: GUI_Texture_Multiplescreens at a rect of the
+	// 1920x1080 canvas, which sends "Button" to the object's scripts.
+	public static GameObject Button(string name, float x, float y, bool prefab = false)
+	{
+		GameObject button = prefab ? Engine.Prefab(name) : new GameObject(name);
+		GUI_Texture_Multiplescreens gui = button.AddComponent<GUI_Texture_Multiplescreens>();
+		gui.xPositionLandScape = x;
+		gui.yPositionLandScape = y;
+		gui.xSizeLandScape = gui.ySizeLandScape = 100;
+		return button;
+	}
+
+	// A click in the middle of a 100x100 button at (x, y) of the 1920x1080 canvas.
+	public static void ClickCanvas(float x, float y)
+	{
+		Click((x + 50) * Screen.width / 1920f, Screen.height - (y + 50) * Screen.height / 1080f);
+	}
+
+	// A GUITexture of 100x100 pixels centred on the screen point (x, y).
+	public static GameObject Texture(string name, float x, float y)
+	{
+		GameObject texture = new GameObject(name);
+		texture.transform.position = new Vector3(x / Screen.width, y / Screen.height, 0);
+		texture.transform.localScale = new Vector3(0, 0, 1);
+		texture.AddComponent<GUITexture>().pixelInset = new Rect(-50, -50, 100, 100);
+		return texture;
+	}
+
+	public static GameObject Child(GameObject parent, GameObject child)
+	{
+		child.transform.parent = parent.transform;
+		return child;
+	}
+
+	// Presses the mouse at a screen point (y up) for one frame, releases it on the next, and runs
+	// one more so that what the click made has started.
 	public static void Click(float x, float y)
 	{
 		Engine.mousePosition = new Vector3(x, y, 0);
 		Engine.mouseHeld = true;
 		Engine.Frame();
 		Engine.mouseHeld = false;
+		Engine.Frame();
 		Engine.Frame();
 	}
 
