@@ -3,31 +3,13 @@ using Xunit;
 
 public class PlayGamesTests
 {
-	static GameObject SignButton(string name, float x)
-	{
-		GameObject button = new GameObject(name);
-		if (name == "LogIn")
-		{
-			GUI_Texture_GPGS_LogIn gui = button.AddComponent<GUI_Texture_GPGS_LogIn>();
-			gui.xPositionLandScape = x; gui.yPositionLandScape = 0; gui.xSizeLandScape = gui.ySizeLandScape = 100;
-			button.AddComponent<GPGS_Button_LogIn>();
-		}
-		else
-		{
-			GUI_Texture_GPGS_LogOut gui = button.AddComponent<GUI_Texture_GPGS_LogOut>();
-			gui.xPositionLandScape = x; gui.yPositionLandScape = 0; gui.xSizeLandScape = gui.ySizeLandScape = 100;
-			button.AddComponent<GPGS_Button_LogOut>();
-		}
-		return button;
-	}
-
 	[Fact]
 	public void SignInAndOutButtonsAnswerOnlyInTheirStateAndReachTheService()
 	{
 		Scene.Boot();
 		GoogleGPGS gpgs = GoogleGPGS.Instance();
-		SignButton("LogIn", 0);
-		SignButton("LogOut", 200);
+		Scene.Place(new GameObject("LogIn").AddComponent<GUI_Texture_GPGS_LogIn>(), 0, 0).gameObject.AddComponent<GPGS_Button_LogIn>();
+		Scene.Place(new GameObject("LogOut").AddComponent<GUI_Texture_GPGS_LogOut>(), 200, 0).gameObject.AddComponent<GPGS_Button_LogOut>();
 
 		Scene.ClickCanvas(200, 0);
 		Assert.Empty(gpgs.calls);

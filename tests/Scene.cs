@@ -50,11 +50,18 @@ static class Scene
 	public static GameObject Button(string name, float x, float y, bool prefab = false)
 	{
 		GameObject button = prefab ? Engine.Prefab(name) : new GameObject(name);
-		GUI_Texture_Multiplescreens gui = button.AddComponent<GUI_Texture_Multiplescreens>();
-		gui.xPositionLandScape = x;
-		gui.yPositionLandScape = y;
-		gui.xSizeLandScape = gui.ySizeLandScape = 100;
+		Place(button.AddComponent<GUI_Texture_Multiplescreens>(), x, y);
 		return button;
+	}
+
+	// Sets the landscape rect of an OnGUI control to 100x100 at (x, y) of the 1920x1080 canvas.
+	public static T Place<T>(T gui, float x, float y) where T : Component
+	{
+		typeof(T).GetField("xPositionLandScape").SetValue(gui, x);
+		typeof(T).GetField("yPositionLandScape").SetValue(gui, y);
+		typeof(T).GetField("xSizeLandScape").SetValue(gui, 100f);
+		typeof(T).GetField("ySizeLandScape").SetValue(gui, 100f);
+		return gui;
 	}
 
 	// A click in the middle of a 100x100 button at (x, y) of the 1920x1080 canvas.
@@ -71,6 +78,32 @@ static class Scene
 		texture.transform.localScale = new Vector3(0, 0, 1);
 		texture.AddComponent<GUITexture>().pixelInset = new Rect(-50, -50, 100, 100);
 		return texture;
+	}
+
+	// Prefabs of the four previews of a selection screen, each with the given script.
+	public static GameObject[] Previews<T>(string name) where T : Component, new()
+	{
+		GameObject[] previews = new GameObject[4];
+		for (int n = 0; n < 4; n++)
+		{
+			previews[n] = Engine.Prefab(name + "_0" + (n + 1));
+			previews[n].AddComponent<T>();
+		}
+		return previews;
+	}
+
+	// Hands the four previews to a script's fields prefix01 to prefix04.
+	public static T Wire<T>(T script, string prefix, GameObject[] previews) where T : Component
+	{
+		for (int n = 0; n < 4; n++) typeof(T).GetField(prefix + "0" + (n + 1)).SetValue(script, previews[n]);
+		return script;
+	}
+
+	// Loads a level and runs the frame that ends with it.
+	public static void Load(string level)
+	{
+		Application.LoadLevel(level);
+		Engine.Frame();
 	}
 
 	public static GameObject Child(GameObject parent, GameObject child)

@@ -27,10 +27,10 @@ public class Question_Buy_Button_Yes : MonoBehaviour
 				GoogleIAB.Instance().Purchase("location_02");
 			
 			if(Controller.location==3)
-				GoogleIAB.Instance().Purchase("location_02");
+				GoogleIAB.Instance().Purchase("location_03");
 			
 			if(Controller.location==4)
-				GoogleIAB.Instance().Purchase("location_02");
+				GoogleIAB.Instance().Purchase("location_04");
 		}
 		
 		Controller.showingQuestion = false;
