@@ -31,6 +31,8 @@ public class Button_Brake : MonoBehaviour
 		{
 			Player.braking = true;
 			if(!audio.isPlaying) audio.PlayOneShot(skidAudio);
+			skidEmitterRight.SendMessage("SkidMark", SendMessageOptions.DontRequireReceiver);
+			skidEmitterLeft.SendMessage("SkidMark", SendMessageOptions.DontRequireReceiver);
 		}
 	}
 	

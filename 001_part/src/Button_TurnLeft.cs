@@ -14,8 +14,8 @@ public class Button_TurnLeft : MonoBehaviour
 	
 	public void Update()
 	{		
-		if(Input.GetKey ("right")){ Player.turnLeft = true; } 
-		if(Input.GetKeyUp ("right")){ Player.turnLeft = false; }
+		if(Input.GetKey ("left")){ Player.turnLeft = true; } 
+		if(Input.GetKeyUp ("left")){ Player.turnLeft = false; }
 		
 	}
 	
