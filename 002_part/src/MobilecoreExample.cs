@@ -61,9 +61,11 @@ public class MobilecoreExample : MonoBehaviour ,MobilecoreCallbackListener,
 	}
 
 	public void ShowStickee(){
+		mMobilecoreAndroid.ShowStickee ();
 	}
 	
 	public void HideStickee(){
+		mMobilecoreAndroid.HideStickee ();
 	}
 	
 	
