@@ -2,7 +2,6 @@
 // MonoBehaviour and Transform, with only the members the game's scripts call. Not the engine.
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
