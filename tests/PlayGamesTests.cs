@@ -51,6 +51,9 @@ public class PlayGamesTests
 		Assert.False(gpgs.IsUserLoggedIn());
 		Engine.Run(0.2f);
 		Assert.True(gpgs.IsUserLoggedIn());
+		new GameObject("LogOut").AddComponent<GPGS_LogOut>();
+		Engine.Run(1.1f);
+		Assert.False(gpgs.IsUserLoggedIn());
 	}
 
 	[Fact]

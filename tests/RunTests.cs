@@ -110,6 +110,12 @@ public class RunTests
 		Controller_Fuel_New.fuel = 0.991f;
 		ScoreTableFollowsOnce();
 		Assert.False(Controller.fuel);
+		// The next run starts with a full tank.
+		Scene.Load("Location_01");
+		new GameObject("GamePlay").AddComponent<Controller_GamePlay>();
+		new GameObject("NewFuel").AddComponent<Controller_Fuel_New>();
+		Engine.Run(1);
+		Assert.True(Controller.canPlay);
 	}
 
 	[Fact]

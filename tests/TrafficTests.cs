@@ -51,6 +51,10 @@ public class TrafficTests
 		Assert.InRange(right.transform.position.z, 505.5f, 507.5f);
 		Assert.InRange(left.transform.position.z, 492.5f, 494.5f);
 		Assert.Equal(180, left.transform.eulerAngles.y);
+		// The same speed at another frame rate.
+		float z = right.transform.position.z;
+		Engine.Run(1, 0.01f);
+		Assert.InRange(right.transform.position.z - z, 5.9f, 7.1f);
 		right.SendMessage("Crash", SendMessageOptions.RequireReceiver);
 		Engine.Run(0.2f);
 		Assert.Equal(0, right.GetComponent<Vehicles>().speed);

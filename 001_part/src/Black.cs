@@ -6,8 +6,8 @@ public class Black : MonoBehaviour
 
 	public void Update()
 	{
-		// Holding the press fires this every frame, so the sound restarts while held.
-		if (Input.GetMouseButton(0) && guiTexture.HitTest(Input.mousePosition))
+		// A press over the texture plays the sound once and picks the colour.
+		if (Input.GetMouseButtonDown(0) && guiTexture.HitTest(Input.mousePosition))
 		{ audio.Play(); Controller.color = "Black"; }
 	}
 	

@@ -12,8 +12,7 @@ public class Controller_Fuel_New: MonoBehaviour
 	public float SizeY = 0.1f;
 
 	/// <summary>
-	/// Gauge runs from 0.84 (full) to 0.99 (empty). It is static, so the level carries over between
-	/// instances.
+	/// Gauge runs from 0.84 (full) to 0.99 (empty). Each run starts with a full tank.
 	/// </summary>
 	public static float fuel = 0.84f;
 
@@ -34,6 +33,10 @@ public class Controller_Fuel_New: MonoBehaviour
 		// fuel value.
 		GUI.DrawTexture(new Rect(Screen.width * PositionX , Screen.height * PositionY, 
 		                         Screen.width * SizeX, Screen.height * SizeY), texture);
+	}
+
+	void Start(){
+		fuel = 0.84f;
 	}
 
 	IEnumerator ScoreTable(){

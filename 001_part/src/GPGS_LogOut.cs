@@ -6,8 +6,8 @@ public class GPGS_LogOut : MonoBehaviour
 {
 	public System.Collections.IEnumerator Start()
 	{
-		// Waits one second before calling Login on the GoogleGPGS instance.
+		// Waits one second before calling Logout on the GoogleGPGS instance.
 		yield return new WaitForSeconds(1);
-		GoogleGPGS.Instance().Login();
+		GoogleGPGS.Instance().Logout();
 	}
 }

@@ -5,14 +5,16 @@ using UnityEngine;
 public class Pause : MonoBehaviour
 {
 	public GameObject pause;
+	GameObject pauseInstance;
 
 	public void Update()
 	{
 		var x = true;
-		// Pauses only during play and only once; canPlay false blocks a second pause overlay.
-		if (Input.GetKeyUp(KeyCode.Escape) && !Controller.paused && Controller.canPlay == x)
+		// Pauses only during play and only once; canPlay false blocks a second pause overlay, and
+		// the overlay still standing blocks a new pause in the frame in which Escape resumed it.
+		if (Input.GetKeyUp(KeyCode.Escape) && !Controller.paused && Controller.canPlay == x && !pauseInstance)
 		{
-			Instantiate(pause);
+			pauseInstance = (GameObject)Instantiate(pause);
 			AudioListener.volume = 0;
 			Controller.canPlay = false;
 			Controller.paused = true;
@@ -39,7 +41,7 @@ public class Pause : MonoBehaviour
 			AudioListener.volume = 0;
 			Controller.canPlay = false;
 			Controller.paused = true;
-			Instantiate(pause);
+			pauseInstance = (GameObject)Instantiate(pause);
 		}
 	}
 }

@@ -19,5 +19,7 @@ public class ScoreTable_Button_Home : MonoBehaviour {
 	public  void OnMouseDown(){
 		Controller.canPlay = false;
 			Instantiate(Loading);
+		// The release that follows this press must not load a second time.
+		enabled = false;
 	}
 }

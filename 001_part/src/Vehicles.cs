@@ -15,9 +15,8 @@ public class Vehicles : MonoBehaviour
             way = 2;
         else
             way = 1;
-        // 6 or 7, scaled by the first frame's deltaTime only, so every frame steps the same
-        // distance.
-        speed = Random.Range(6, 8) * Time.deltaTime;
+        // 6 or 7 units per second.
+        speed = Random.Range(6, 8);
 
     }
 
@@ -27,11 +26,11 @@ public class Vehicles : MonoBehaviour
         {
             if (way == 1)
             {
-                transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + speed);
+                transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + speed * Time.deltaTime);
             }
             else
             {
-                transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - speed);
+                transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - speed * Time.deltaTime);
                 transform.eulerAngles = new Vector3(transform.eulerAngles.x, 180, transform.eulerAngles.z);
             }
         }
