@@ -28,7 +28,7 @@ public class MobilecoreExample : MonoBehaviour ,MobilecoreCallbackListener,
 	
 	void OnGUI () {
 		// Creation happens lazily on the first OnGUI call; until then mMobilecoreAndroid is null,
-		// and Update or ShowInterstitial would throw.
+		// and ShowInterstitial would throw.
 		if (mMobilecoreAndroid == null) {
 			
 					MobilecoreUserProperties mUserProperties = new MobilecoreUserProperties();
@@ -71,8 +71,9 @@ public class MobilecoreExample : MonoBehaviour ,MobilecoreCallbackListener,
 	
    // Update is called once per frame
     public void Update(){
-        // Runs every frame: from scene index 2 onward the sticker is hidden again on each frame.
-        if (Application.loadedLevel >= 2)
+        // Runs every frame: from scene index 2 onward the sticker is hidden again on each frame,
+        // once the first OnGUI has created the session.
+        if (Application.loadedLevel >= 2 && mMobilecoreAndroid != null)
         {
             mMobilecoreAndroid.HideStickee();
         }
