@@ -22,8 +22,8 @@ public class Controller_HighSpeed_Holder : UnityEngine.MonoBehaviour
                 // The movement is not clamped, so one frame can overshoot below -0.4 by up to
                 // 4*deltaTime.
                 float x = this.transform.position.x - 4 * UnityEngine.Time.deltaTime;
-                UnityEngine.Vector3 _ = this.transform.position; float temp_0; _.x = temp_0 = x;
-                UnityEngine.Vector3 __ = this.transform.position = _;
+                UnityEngine.Vector3 position = this.transform.position; position.x = x;
+                this.transform.position = position;
             }
         }
         else
@@ -31,15 +31,15 @@ public class Controller_HighSpeed_Holder : UnityEngine.MonoBehaviour
             if (this.transform.position.x < 0.5f)
             {
                 float x = this.transform.position.x + 4 * UnityEngine.Time.deltaTime;
-                UnityEngine.Vector3 _ = this.transform.position; float temp_2; _.x = temp_2 = x;
-                UnityEngine.Vector3 __ = this.transform.position = _;
+                UnityEngine.Vector3 position = this.transform.position; position.x = x;
+                this.transform.position = position;
             }
             // This clamps the overshoot from the step above so the rest position is exactly 0.5.
             if (this.transform.position.x > 0.5f)
             {
                 float x = 0.5f;
-                UnityEngine.Vector3 _ = this.transform.position; float temp_3; _.x = temp_3 = x;
-                UnityEngine.Vector3 __ = this.transform.position = _;
+                UnityEngine.Vector3 position = this.transform.position; position.x = x;
+                this.transform.position = position;
             }
         }
     }

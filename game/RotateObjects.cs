@@ -22,20 +22,20 @@ public class RotateObjects : UnityEngine.MonoBehaviour
             // At the default 160 deg/s and 60 fps this adds about 2.67 degrees per frame. Unity
             // wraps the Euler values.
             float x = this.transform.eulerAngles.x + this.rotationSpeed * UnityEngine.Time.deltaTime;
-            UnityEngine.Vector3 _ = this.transform.eulerAngles; float temp_0; _.x = temp_0 = x;
-            UnityEngine.Vector3 __ = this.transform.eulerAngles = _;
+            UnityEngine.Vector3 angles = this.transform.eulerAngles; angles.x = x;
+            this.transform.eulerAngles = angles;
         }
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.angle, "Y"))
         {
             float y = this.transform.eulerAngles.y + this.rotationSpeed * UnityEngine.Time.deltaTime;
-            UnityEngine.Vector3 _ = this.transform.eulerAngles; float temp_0; _.y = temp_0 = y;
-            UnityEngine.Vector3 __ = this.transform.eulerAngles = _;
+            UnityEngine.Vector3 angles = this.transform.eulerAngles; angles.y = y;
+            this.transform.eulerAngles = angles;
         }
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.angle, "Z"))
         {
             float z = this.transform.eulerAngles.z + this.rotationSpeed * UnityEngine.Time.deltaTime;
-            UnityEngine.Vector3 _ = this.transform.eulerAngles; float temp_0; _.z = temp_0 = z;
-            UnityEngine.Vector3 __ = this.transform.eulerAngles = _;
+            UnityEngine.Vector3 angles = this.transform.eulerAngles; angles.z = z;
+            this.transform.eulerAngles = angles;
         }
     }
 

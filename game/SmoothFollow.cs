@@ -54,8 +54,8 @@ public class SmoothFollow : UnityEngine.MonoBehaviour
         // and roll are ignored.
         this.transform.position = this.transform.position - currentRotation * UnityEngine.Vector3.forward * this.distance;
         float y = currentHeight;
-        UnityEngine.Vector3 _ = this.transform.position; float temp_0; _.y = temp_0 = y;
-        UnityEngine.Vector3 __ = this.transform.position = _;
+        UnityEngine.Vector3 position = this.transform.position; position.y = y;
+        this.transform.position = position;
         // LookAt runs last, so the camera aims at the final position.
         this.transform.LookAt(this.target);
     }

@@ -18,28 +18,28 @@ public class Test : UnityEngine.MonoBehaviour
         if (UnityEngine.Screen.width == 800 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeLeft))
         {
             float width_ = 0.66f;
-            UnityEngine.Vector3 _ = this.transform.localScale; float temp_0; _.x = temp_0 = width_;
-            UnityEngine.Vector3 __ = this.transform.localScale = _;
+            UnityEngine.Vector3 scale = this.transform.localScale; scale.x = width_;
+            this.transform.localScale = scale;
         }
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeRight))
         {
             float width_ = 0.66f;
-            UnityEngine.Vector3 _ = this.transform.localScale; float temp_0; _.x = temp_0 = width_;
-            UnityEngine.Vector3 __ = this.transform.localScale = _;
+            UnityEngine.Vector3 scale = this.transform.localScale; scale.x = width_;
+            this.transform.localScale = scale;
         }
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeLeft))
         {
             float width_ = 0.66f;
-            UnityEngine.Vector3 _ = this.transform.localScale; float temp_0; _.x = temp_0 = width_;
-            UnityEngine.Vector3 __ = this.transform.localScale = _;
+            UnityEngine.Vector3 scale = this.transform.localScale; scale.x = width_;
+            this.transform.localScale = scale;
         }
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.Portrait))
         {
             // A zero x scale collapses the object in portrait. Other orientations keep the last
             // scale set.
             float width_ = 0;
-            UnityEngine.Vector3 _ = this.transform.localScale; float temp_0; _.x = temp_0 = width_;
-            UnityEngine.Vector3 __ = this.transform.localScale = _;
+            UnityEngine.Vector3 scale = this.transform.localScale; scale.x = width_;
+            this.transform.localScale = scale;
         }
     }
 
