@@ -18,7 +18,7 @@ public class Config_Button_Music : UnityEngine.MonoBehaviour
     {
         // Any value other than "ON", including null or 0, counts as off, so the first press turns
         // music on.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Controller.music, "ON"))
+        if (Controller.music == "ON")
         {
             Controller.music = "OFF";
             // If no "Controller" object was found in Start, this call throws.

@@ -43,17 +43,17 @@ public class Config_Info_Music : UnityEngine.MonoBehaviour
         UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(x_, y_, 1));
         // Only the exact strings "ON" and "OFF" change the text. Anything else keeps the previous
         // text, or null at first.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Controller.music, "ON"))
+        if (Controller.music == "ON")
         {
             this.text = "ON";
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Controller.music, "OFF"))
+        if (Controller.music == "OFF")
         {
             this.text = "OFF";
         }
         // Unlike the other panels, an 800-pixel width does not force landscape here, so only
         // orientation decides.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeLeft) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeRight) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.Landscape))
+        if (UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight || UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.Landscape)
         {
             // GUI.Box only draws; clicks are handled by Config_Button_Music.
             UnityEngine.GUI.Box(new UnityEngine.Rect(this.xPositionLandScape, this.yPositionLandScape, this.xSizeLandScape, this.ySizeLandScape), this.text, this.style_1);

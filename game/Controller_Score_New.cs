@@ -14,11 +14,10 @@ public class Controller_Score_New : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        System.Boolean boolean_ = true;
         // It stops updating after a crash or when play is off, so the last score stays on screen.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Controller.canPlay, boolean_) && !Controller.crashed)
+        if (Controller.canPlay && !Controller.crashed)
         {
-            ((UnityEngine.GUIText)this.guiText).text = Controller.score.ToString();
+            this.guiText.text = Controller.score.ToString();
         }
     }
 

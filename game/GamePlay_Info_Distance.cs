@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -87,6 +86,6 @@ public class GamePlay_Info_Distance : MonoBehaviour
 			Controller.distance += (float)Controller.player_speed * Time.deltaTime;
 		}
 		// "F0" rounds to whole metres, so 12.6 shows as "13m".
-		text = RuntimeServices.op_Addition(Controller.distance.ToString("F0"), "m");
+		text = Controller.distance.ToString("F0") + "m";
 	}
 }

@@ -11,7 +11,7 @@ public class Level_Destructor : UnityEngine.MonoBehaviour
     public virtual void OnTriggerEnter(UnityEngine.Collider other)
     {
         // The check matches on the exact object name, so renaming the player stops the cleanup.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(other.transform.name, "Player"))
+        if (other.transform.name == "Player")
         {
             UnityEngine.Object.Destroy(this.transform.parent.gameObject);
         }

@@ -17,7 +17,7 @@ public class RotateObjects : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.angle, "X"))
+        if (this.angle == "X")
         {
             // At the default 160 deg/s and 60 fps this adds about 2.67 degrees per frame. Unity
             // wraps the Euler values.
@@ -25,13 +25,13 @@ public class RotateObjects : UnityEngine.MonoBehaviour
             UnityEngine.Vector3 angles = this.transform.eulerAngles; angles.x = x;
             this.transform.eulerAngles = angles;
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.angle, "Y"))
+        if (this.angle == "Y")
         {
             float y = this.transform.eulerAngles.y + this.rotationSpeed * UnityEngine.Time.deltaTime;
             UnityEngine.Vector3 angles = this.transform.eulerAngles; angles.y = y;
             this.transform.eulerAngles = angles;
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.angle, "Z"))
+        if (this.angle == "Z")
         {
             float z = this.transform.eulerAngles.z + this.rotationSpeed * UnityEngine.Time.deltaTime;
             UnityEngine.Vector3 angles = this.transform.eulerAngles; angles.z = z;

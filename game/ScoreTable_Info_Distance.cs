@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -79,6 +78,6 @@ public class ScoreTable_Info_Distance : MonoBehaviour
 	public virtual void Update()
 	{
 		// Rounded to whole metres with an "m" suffix, matching the in-game label.
-		text = RuntimeServices.op_Addition(Controller.distance.ToString("F0"), "m");
+		text = Controller.distance.ToString("F0") + "m";
 	}
 }

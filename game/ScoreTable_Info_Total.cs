@@ -49,7 +49,7 @@ public class ScoreTable_Info_Total : UnityEngine.MonoBehaviour
         this.controller = UnityEngine.GameObject.Find("Controller");
         // Controller.music is compared with 0 here but with "ON"/"OFF" in the config scripts, so
         // this branch only runs if the field holds the number 0.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Controller.music, 0))
+        if (object.Equals(Controller.music, 0))
         {
             this.controller.SendMessage("MusicOn", UnityEngine.SendMessageOptions.DontRequireReceiver);
         }
@@ -83,7 +83,7 @@ public class ScoreTable_Info_Total : UnityEngine.MonoBehaviour
         float y_ = UnityEngine.Screen.height / this.native_height;
         UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(x_, y_, 1));
         // An 800-pixel-wide screen always gets the landscape rectangle, whatever the orientation.
-        if (UnityEngine.Screen.width == 800 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeLeft) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeRight) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.Landscape))
+        if (UnityEngine.Screen.width == 800 || UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight || UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.Landscape)
         {
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(this.xPositionLandScape, this.yPositionLandScape, this.xSizeLandScape, this.ySizeLandScape), this.text, this.style_1))
             {

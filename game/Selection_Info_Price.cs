@@ -44,25 +44,25 @@ public class Selection_Info_Price : UnityEngine.MonoBehaviour
         UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(new UnityEngine.Vector3(0, 0, 0), UnityEngine.Quaternion.identity, new UnityEngine.Vector3(x_, y_, 1));
         // Only players 1 to 4 set the text. Any other value keeps the last price shown, or null
         // before the first match.
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Controller.player, 1))
+        if (Controller.player == 1)
         {
             // F0 drops decimals, so a price of 2500.4 reads "2500".
             this.text = Controller.player01Price.ToString("F0");
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Controller.player, 2))
+        if (Controller.player == 2)
         {
             this.text = Controller.player02Price.ToString("F0");
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Controller.player, 3))
+        if (Controller.player == 3)
         {
             this.text = Controller.player03Price.ToString("F0");
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(Controller.player, 4))
+        if (Controller.player == 4)
         {
             this.text = Controller.player04Price.ToString("F0");
         }
         // An 800-pixel-wide screen takes the landscape layout even in portrait.
-        if (UnityEngine.Screen.width == 800 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeLeft) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeRight) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.Landscape))
+        if (UnityEngine.Screen.width == 800 || UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight || UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.Landscape)
         {
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(this.xPositionLandScape, this.yPositionLandScape, this.xSizeLandScape, this.ySizeLandScape), this.text, this.style_1))
             {

@@ -25,7 +25,7 @@ public class SmoothFollow : UnityEngine.MonoBehaviour
     public virtual void LateUpdate()
     {
         // Landscape and 800-wide screens sit closer (3 behind, 1.8 up) than portrait (4.2, 2.6).
-        if (UnityEngine.Screen.width == 800 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeLeft) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeRight) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.Landscape))
+        if (UnityEngine.Screen.width == 800 || UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft || UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight || UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.Landscape)
         {
             this.distance = 3f;
             this.height = 1.8f;

@@ -15,25 +15,25 @@ public class Test : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         // An 800-pixel width counts as landscape. The later LandscapeLeft check repeats this one.
-        if (UnityEngine.Screen.width == 800 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeLeft))
+        if (UnityEngine.Screen.width == 800 || UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft)
         {
             float width_ = 0.66f;
             UnityEngine.Vector3 scale = this.transform.localScale; scale.x = width_;
             this.transform.localScale = scale;
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeRight))
+        if (UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight)
         {
             float width_ = 0.66f;
             UnityEngine.Vector3 scale = this.transform.localScale; scale.x = width_;
             this.transform.localScale = scale;
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.LandscapeLeft))
+        if (UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft)
         {
             float width_ = 0.66f;
             UnityEngine.Vector3 scale = this.transform.localScale; scale.x = width_;
             this.transform.localScale = scale;
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(UnityEngine.Screen.orientation, UnityEngine.ScreenOrientation.Portrait))
+        if (UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.Portrait)
         {
             // A zero x scale collapses the object in portrait. Other orientations keep the last
             // scale set.
