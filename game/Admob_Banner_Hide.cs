@@ -12,11 +12,9 @@ public class Admob_Banner_Hide: MonoBehaviour {
 	}
 
 	public IEnumerator HideBanner(){
-		bool x = true;
-
 		while (true) {
 			yield return new WaitForSeconds (1f);
-			if(Controller.canPlay == x)
+			if(Controller.canPlay == true)
 			AdmobAd.Instance ().HideBannerAd ();
 		}
 	}

@@ -10,8 +10,6 @@ public class Brake_Light : MonoBehaviour
 	/// </summary>
 	public void Update()
 	{
-		bool hideGUI = true;
-		
 		if(Player.braking == false)
 		{
 			
@@ -23,7 +21,7 @@ public class Brake_Light : MonoBehaviour
 			
 		}
 		
-		if(Player.braking == hideGUI)
+		if(Player.braking == true)
 		{
 			
 			float x = 0.001017407f;

@@ -8,9 +8,7 @@ public class Controller_Distance : MonoBehaviour {
     }    
     public void Update()        { 
 
-        bool x = true;
-    
-        if(Controller.canPlay == x && Controller.crashed == false) {
+        if(Controller.canPlay == true && Controller.crashed == false) {
             // Speed times frame time keeps the distance independent of frame rate; for example, 20
             // per second over 0.5 seconds adds 10.
             Controller.distance += (Controller.player_speed * Time.deltaTime);

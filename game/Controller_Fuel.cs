@@ -21,8 +21,6 @@ public class Controller_Fuel :  MonoBehaviour{
 	
 	public void Update (){	
 		
-		var turbo = true;
-		
 		// Caps a refill at a full tank.
 		if (fuel < 0.5f){
 			fuel = 0.5f;
@@ -31,7 +29,7 @@ public class Controller_Fuel :  MonoBehaviour{
 		//Final Fuel
 		if (fuel > 0.668f){
 			// The canPlay guard ends the run only once, and never after a crash.
-			if (Controller.canPlay == turbo){
+			if (Controller.canPlay == true){
 				Controller.canPlay = false;
 				Controller.fuel = false;
 				Instantiate(messageNoFuel);

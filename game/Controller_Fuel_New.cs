@@ -46,15 +46,13 @@ public class Controller_Fuel_New: MonoBehaviour
 
 	void Update ()
 	{
-		bool x = true;
-
 		// Keeps fuel from going below the full mark.
 		if (fuel < 0.84f)
 			fuel = 0.84f;
 
 		// The empty tank ends the run only once, because canPlay is cleared here. The score table
 		// appears 2 s after the no-fuel message.
-		if (fuel > 0.99f && Controller.canPlay == x){
+		if (fuel > 0.99f && Controller.canPlay == true){
 			Controller.canPlay = false;
 			Controller.fuel = false;
 			Instantiate (messageNoFuel);

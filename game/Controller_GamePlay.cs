@@ -14,8 +14,6 @@ public class Controller_GamePlay: MonoBehaviour {
 	/// </summary>
 	void Start () {
 
-		int score = 0;
-		
 		Controller.plays += 1;
 
 
@@ -29,7 +27,7 @@ public class Controller_GamePlay: MonoBehaviour {
 		Controller.crashed = false;
 		Controller.fuel = true;
 		Controller.paused = false;
-		Controller.score = (int)score;
+		Controller.score = 0;
 		Controller.coins = 0;
 		Controller.distance = 0;
 		Controller.highSpeed = 0;

@@ -28,7 +28,6 @@ public class GUI_Button_Effect : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool value = true;
 		float x;
 		// A width of exactly 800 counts as landscape whatever the orientation.
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft)
@@ -59,7 +58,7 @@ public class GUI_Button_Effect : MonoBehaviour
 		}
 		// Only while the mouse or touch is held over this texture, and no question is shown, is it
 		// scaled up.
-		if (isButton == value && Input.GetMouseButton(0) && guiTexture.HitTest(Input.mousePosition) && !Controller.showingQuestion)
+		if (isButton == true && Input.GetMouseButton(0) && guiTexture.HitTest(Input.mousePosition) && !Controller.showingQuestion)
 		{
 			float x2;
 			x2 = 0.06f;

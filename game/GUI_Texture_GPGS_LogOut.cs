@@ -35,7 +35,6 @@ public class GUI_Texture_GPGS_LogOut : MonoBehaviour
 	
 	public void OnGUI()
 	{
-		var z = true;
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		// Scale factors map the 1920x1080 layout; at 1280x720 both are about 0.67.
@@ -43,7 +42,7 @@ public class GUI_Texture_GPGS_LogOut : MonoBehaviour
 		float y = (float)Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(x, y, 1));
 		// Draws only while signed in, the reverse of the sign-in button.
-		if (Controller.gpgsLogged == z)
+		if (Controller.gpgsLogged == true)
 		{
 			// An 800-pixel-wide screen takes the landscape layout whatever its orientation.
 			if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft)

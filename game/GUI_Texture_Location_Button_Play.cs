@@ -20,8 +20,6 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool aux = true;
-		
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		
@@ -31,7 +29,7 @@ public class GUI_Texture_Location_Button_Play : MonoBehaviour
 		float ry = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx,ry, 1));
 		
-		if(button==aux){
+		if(button==true){
 		// An 800-pixel-wide screen always uses the landscape rect, whatever orientation it
 		// reports.
 		if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight ||

@@ -24,7 +24,6 @@ public class GUI_Texture_New : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool trueValue = true;
 		// Only orientation picks the layout here; screen width is not checked, unlike the OnGUI
 		// controls.
 		if (Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft)
@@ -49,7 +48,7 @@ public class GUI_Texture_New : MonoBehaviour
 		}
 		// The pressed scale holds only while isButton is set, the primary press is over this
 		// texture and no question is showing. Any other frame sets both scales back to 0.
-		if (this.isButton == trueValue && Input.GetMouseButton(0) == trueValue && this.guiTexture.HitTest(Input.mousePosition) && Controller.showingQuestion == false)
+		if (this.isButton == true && Input.GetMouseButton(0) == true && this.guiTexture.HitTest(Input.mousePosition) && Controller.showingQuestion == false)
 		{
 			var scaleX = this.transform.localScale;
 			scaleX.x = 0.06f;

@@ -27,8 +27,6 @@ public class GUI_Texture_Selection_Button_Play : MonoBehaviour
 	/// </summary>
 	public void OnGUI()
 	{
-		bool hideGUI = true;
-		
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		
@@ -38,7 +36,7 @@ public class GUI_Texture_Selection_Button_Play : MonoBehaviour
 		
 		// Drawn only while button is true, meaning the car is owned. A width of exactly 800 counts
 		// as landscape.
-		if(button == hideGUI)
+		if(button == true)
 			if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.Landscape)
 		{
 			if(GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1)){ SendMessage("Button", SendMessageOptions.DontRequireReceiver);}

@@ -70,7 +70,6 @@ public class GamePlay_Fuel : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool trueValue = true;
 		if (fuel <= 100)
 		{
 		}
@@ -84,7 +83,7 @@ public class GamePlay_Fuel : MonoBehaviour
 		}
 		else
 		{
-			if (Controller.canPlay == trueValue && Controller.fuel == trueValue)
+			if (Controller.canPlay == true && Controller.fuel == true)
 			{
 				// Clearing both flags makes the notice and score table spawn only once, while fuel
 				// keeps draining.

@@ -25,8 +25,6 @@ public class Location_BuyNow : MonoBehaviour
 	/// </summary>
 	public void OnGUI()
 	{
-		bool aux = true;
-		
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		
@@ -34,7 +32,7 @@ public class Location_BuyNow : MonoBehaviour
 		float ry = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(rx,ry, 1));
 
-		if(button==aux){
+		if(button==true){
 			if(Screen.width==800 || Screen.orientation==ScreenOrientation.LandscapeLeft || Screen.orientation==ScreenOrientation.LandscapeRight ||
 			   Screen.orientation==ScreenOrientation.Landscape)
 			{	

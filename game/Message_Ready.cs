@@ -13,7 +13,7 @@ public class Message_Ready : MonoBehaviour
 		// After two seconds, Ready is replaced by the Go message, which clears itself.
 		yield return new WaitForSeconds (2);
 
-		GameObject go = Instantiate (message_Go) as GameObject;
+		Instantiate (message_Go);
 		Destroy (gameObject);
 	}
 

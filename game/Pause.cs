@@ -9,10 +9,9 @@ public class Pause : MonoBehaviour
 
 	public void Update()
 	{
-		var x = true;
 		// Pauses only during play and only once; canPlay false blocks a second pause overlay, and
 		// the overlay still standing blocks a new pause in the frame in which Escape resumed it.
-		if (Input.GetKeyUp(KeyCode.Escape) && !Controller.paused && Controller.canPlay == x && !pauseInstance)
+		if (Input.GetKeyUp(KeyCode.Escape) && !Controller.paused && Controller.canPlay == true && !pauseInstance)
 		{
 			pauseInstance = (GameObject)Instantiate(pause);
 			AudioListener.volume = 0;
@@ -21,7 +20,7 @@ public class Pause : MonoBehaviour
 			Time.timeScale = 0;
 		}
 		// Reapplied each frame so timeScale always follows the shared paused flag.
-		if (Controller.paused == x)
+		if (Controller.paused == true)
 		{
 			Time.timeScale = 0;
 		}
@@ -33,9 +32,8 @@ public class Pause : MonoBehaviour
 
 	public void OnApplicationPause()
 	{
-		var x = true;
 		// Suspending the app while playing pauses it the same way as the back key.
-		if (!Controller.paused && Controller.canPlay == x)
+		if (!Controller.paused && Controller.canPlay == true)
 		{
 			Time.timeScale = 0;
 			AudioListener.volume = 0;

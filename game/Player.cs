@@ -36,8 +36,6 @@ public class Player :  MonoBehaviour{
 	/// </summary>
 	public void Update (){	
 		
-		var turbo = true; 
-
 		speedStatic = speed;
 
 		if (speed < 42){
@@ -83,7 +81,7 @@ public class Player :  MonoBehaviour{
 			
 			// Braking removes 60/s. Acceleration still adds 10/s below the cap, so the net is
 			// about -50/s. Speed can dip just under 0 for one frame.
-			if (braking == turbo){
+			if (braking == true){
 				if (speed > 0){
 					speed = speed - 60* Time.deltaTime;
 				}
@@ -102,10 +100,8 @@ public class Player :  MonoBehaviour{
 			
 	public IEnumerator Crash (){
 		
-		var truth = true; 
-
 		// canPlay is also cleared when fuel runs out, so this runs at most once per run.
-		if (Controller.canPlay == truth){
+		if (Controller.canPlay == true){
 			GetComponent<AudioSource>().Stop();
 			GetComponent<AudioSource>().PlayOneShot(crashAudio);
 			Controller.canPlay = false;

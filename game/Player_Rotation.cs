@@ -16,10 +16,9 @@ public class Player_Rotation :  MonoBehaviour{
 	
 	public void Update (){
 		
-		var turbo = true;
 		Vector3 angles;
 
-		if (Player.turnRight == turbo){
+		if (Player.turnRight == true){
 			if (rotateAngle < rotateAngleMax){
 				angles = transform.eulerAngles;
 				angles.z = transform.eulerAngles.z + rotationSpeedZ * Time.deltaTime;
@@ -31,7 +30,7 @@ public class Player_Rotation :  MonoBehaviour{
 			}
 		}
 		
-		if (Player.turnLeft == turbo){
+		if (Player.turnLeft == true){
 			if (rotateAngle > -rotateAngleMax){
 				angles = transform.eulerAngles;
 				angles.z = transform.eulerAngles.z - rotationSpeedZ * Time.deltaTime;
@@ -69,7 +68,7 @@ public class Player_Rotation :  MonoBehaviour{
 		
 		// The braking pitch on x turns at rotationSpeedZ but is counted with rotationSpeedY. It
 		// shares rotateAngleMax with steering.
-		if (Player.braking == turbo){
+		if (Player.braking == true){
 			if (brakingAngle  < rotateAngleMax){
 				angles = transform.eulerAngles;
 				angles.x = transform.eulerAngles.x + rotationSpeedZ * Time.deltaTime;

@@ -8,9 +8,8 @@ public class Question_Buy : MonoBehaviour
 
 	public void Update()
 	{
-		var x = true;
 		// Pauses only during play and only once; canPlay false blocks a second overlay.
-		if (Input.GetKeyUp(KeyCode.Escape) && !Controller.paused && Controller.canPlay == x)
+		if (Input.GetKeyUp(KeyCode.Escape) && !Controller.paused && Controller.canPlay == true)
 		{
 			Instantiate(pause);
 			AudioListener.volume = 0;
@@ -19,7 +18,7 @@ public class Question_Buy : MonoBehaviour
 			Time.timeScale = 0;
 		}
 		// Reapplied each frame so timeScale always follows the shared paused flag.
-		if (Controller.paused == x)
+		if (Controller.paused == true)
 		{
 			Time.timeScale = 0;
 		}
@@ -31,9 +30,8 @@ public class Question_Buy : MonoBehaviour
 
 	public void OnApplicationPause()
 	{
-		var x = true;
 		// Suspending the app while playing pauses it the same way as the back key.
-		if (!Controller.paused && Controller.canPlay == x)
+		if (!Controller.paused && Controller.canPlay == true)
 		{
 			Time.timeScale = 0;
 			AudioListener.volume = 0;

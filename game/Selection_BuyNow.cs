@@ -30,8 +30,6 @@ public class Selection_BuyNow : MonoBehaviour
 	/// </summary>
 	public void OnGUI()
 	{
-		bool hideGUI = true;
-
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 
@@ -41,7 +39,7 @@ public class Selection_BuyNow : MonoBehaviour
 
 		// Drawn only while button is true, which means the car is locked. A width of exactly 800
 		// counts as landscape whatever the orientation.
-		if(button == hideGUI)
+		if(button == true)
 		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.Landscape)
 		{
 			if(GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), string.Empty, style_1)){ SendMessage("Button", SendMessageOptions.DontRequireReceiver);}

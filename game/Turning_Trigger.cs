@@ -42,9 +42,7 @@ public class Turning_Trigger :  MonoBehaviour{
 	
 	public void Update (){
 		
-		var turbo = true;
-
-		if (turn == turbo && way == 1){
+		if (turn == true && way == 1){
 			Vector3 position;
 			//Left
 			if (turnDirection == 1){	
@@ -82,10 +80,9 @@ public class Turning_Trigger :  MonoBehaviour{
 	public IEnumerator TurningLight (){
 		// Loops forever. Each 0.2 s it toggles the active indicator, or turns both off once turn
 		// is false.
-		var turbo = true;
 		
 		while(true){
-			if(turn == turbo){
+			if(turn == true){
 				yield return new WaitForSeconds (0.2f);
 				//Left
 				if(turnDirection == 1){
