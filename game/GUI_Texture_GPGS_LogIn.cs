@@ -38,8 +38,8 @@ public class GUI_Texture_GPGS_LogIn : MonoBehaviour
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		// Layout is authored at 1920x1080; at 960x540 both scale factors are 0.5.
-		float x = (float)Screen.width / native_width;
-		float y = (float)Screen.height / native_height;
+		float x = Screen.width / native_width;
+		float y = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(x, y, 1));
 		// Draws nothing once signed in, so the sign-out button can share the spot.
 		if (!Controller.gpgsLogged)

@@ -38,8 +38,8 @@ public class GUI_Texture_GPGS_LogOut : MonoBehaviour
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		// Scale factors map the 1920x1080 layout; at 1280x720 both are about 0.67.
-		float x = (float)Screen.width / native_width;
-		float y = (float)Screen.height / native_height;
+		float x = Screen.width / native_width;
+		float y = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0, 0, 0), Quaternion.identity, new Vector3(x, y, 1));
 		// Draws only while signed in, the reverse of the sign-in button.
 		if (Controller.gpgsLogged == true)

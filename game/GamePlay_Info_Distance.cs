@@ -58,20 +58,20 @@ public class GamePlay_Info_Distance : MonoBehaviour
 		GUI.skin = guiSkin;
 		// Layout values are authored for a 1920x1080 canvas; on a 960x540 screen both scale
 		// factors are 0.5.
-		float x = (float)Screen.width / native_width;
-		float y = (float)Screen.height / native_height;
+		float x = Screen.width / native_width;
+		float y = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
 		// A screen exactly 800 wide uses the landscape rect whatever the reported orientation.
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape)
 		{
-			if ((bool)GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
+			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
 			{
 				// Clicking the label notifies any "Button" method on this object; nothing happens
 				// if none exists.
 				SendMessage("Button", SendMessageOptions.DontRequireReceiver);
 			}
 		}
-		else if ((bool)GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
+		else if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
 		{
 			SendMessage("Button", SendMessageOptions.DontRequireReceiver);
 		}
@@ -83,7 +83,7 @@ public class GamePlay_Info_Distance : MonoBehaviour
 		{
 			// Distance grows by speed times frame time, e.g. speed 50 over a 0.02 s frame adds 1
 			// m.
-			Controller.distance += (float)Controller.player_speed * Time.deltaTime;
+			Controller.distance += Controller.player_speed * Time.deltaTime;
 		}
 		// "F0" rounds to whole metres, so 12.6 shows as "13m".
 		text = Controller.distance.ToString("F0") + "m";

@@ -57,18 +57,18 @@ public class GamePlay_Info_HighSpeed : MonoBehaviour
 		GUI.skin = guiSkin;
 		// Scales from the 1920x1080 design canvas, so a 1280x720 screen gives factors of about
 		// 0.667.
-		float x = (float)Screen.width / native_width;
-		float y = (float)Screen.height / native_height;
+		float x = Screen.width / native_width;
+		float y = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
 		// An 800-wide screen counts as landscape even when the orientation says portrait.
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape)
 		{
-			if ((bool)GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
+			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
 			{
 				SendMessage("Button", SendMessageOptions.DontRequireReceiver);
 			}
 		}
-		else if ((bool)GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
+		else if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
 		{
 			SendMessage("Button", SendMessageOptions.DontRequireReceiver);
 		}
@@ -81,7 +81,7 @@ public class GamePlay_Info_HighSpeed : MonoBehaviour
 		if (!Controller.crashed && !(Controller.player_speed <= 40))
 		{
 			// Accumulates speed times frame time, e.g. speed 60 for 0.5 s adds 30.
-			Controller.highSpeed += (float)Controller.player_speed * Time.deltaTime;
+			Controller.highSpeed += Controller.player_speed * Time.deltaTime;
 		}
 		text = Controller.highSpeed.ToString("F0");
 	}

@@ -4,23 +4,24 @@ using UnityEngine;
 public class QuitQuestion_Button_Yes : MonoBehaviour
 {
 	/// <summary>
-	/// Saves every progress value, then quits. The casts to int drop any fractional part.
+	/// Saves every progress value, then quits. The cast of the balance to int drops any fractional
+	/// part.
 	/// </summary>
 	public void Button()
 	{
 		if(!Controller.showingQuestion)
 		{
 			PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
-			PlayerPrefs.SetInt("Player01", (int)Controller.player01);
-			PlayerPrefs.SetInt("Player02", (int)Controller.player02);
-			PlayerPrefs.SetInt("Player03", (int)Controller.player03);
-			PlayerPrefs.SetInt("Player04", (int)Controller.player04);
-			PlayerPrefs.SetInt("Location01", (int)Controller.location01);
-			PlayerPrefs.SetInt("Location02", (int)Controller.location02);
-			PlayerPrefs.SetInt("Location03", (int)Controller.location03);
-			PlayerPrefs.SetInt("Location04", (int)Controller.location04);
+			PlayerPrefs.SetInt("Player01", Controller.player01);
+			PlayerPrefs.SetInt("Player02", Controller.player02);
+			PlayerPrefs.SetInt("Player03", Controller.player03);
+			PlayerPrefs.SetInt("Player04", Controller.player04);
+			PlayerPrefs.SetInt("Location01", Controller.location01);
+			PlayerPrefs.SetInt("Location02", Controller.location02);
+			PlayerPrefs.SetInt("Location03", Controller.location03);
+			PlayerPrefs.SetInt("Location04", Controller.location04);
 			PlayerPrefs.SetString("Music", Controller.music);
-			PlayerPrefs.SetInt("Plays", (int)Controller.plays);
+			PlayerPrefs.SetInt("Plays", Controller.plays);
 			
 			// Quit comes after all the sets, because Unity writes PlayerPrefs to disk when the
 			// application quits.
@@ -37,16 +38,16 @@ public class QuitQuestion_Button_Yes : MonoBehaviour
 		if(Input.GetKeyDown(KeyCode.Escape) && !Controller.showingQuestion)
 		{
 			PlayerPrefs.SetInt("TotalAmount", (int)Controller.totalAmount);
-			PlayerPrefs.SetInt("Player01", (int)Controller.player01);
-			PlayerPrefs.SetInt("Player02", (int)Controller.player02);
-			PlayerPrefs.SetInt("Player03", (int)Controller.player03);
-			PlayerPrefs.SetInt("Player04", (int)Controller.player04);
-			PlayerPrefs.SetInt("Location01", (int)Controller.location01);
-			PlayerPrefs.SetInt("Location02", (int)Controller.location02);
-			PlayerPrefs.SetInt("Location03", (int)Controller.location03);
-			PlayerPrefs.SetInt("Location04", (int)Controller.location04);
+			PlayerPrefs.SetInt("Player01", Controller.player01);
+			PlayerPrefs.SetInt("Player02", Controller.player02);
+			PlayerPrefs.SetInt("Player03", Controller.player03);
+			PlayerPrefs.SetInt("Player04", Controller.player04);
+			PlayerPrefs.SetInt("Location01", Controller.location01);
+			PlayerPrefs.SetInt("Location02", Controller.location02);
+			PlayerPrefs.SetInt("Location03", Controller.location03);
+			PlayerPrefs.SetInt("Location04", Controller.location04);
 			PlayerPrefs.SetString("Music", Controller.music);
-			PlayerPrefs.SetInt("Plays", (int)Controller.plays);
+			PlayerPrefs.SetInt("Plays", Controller.plays);
 			
 			Application.Quit();
 		}

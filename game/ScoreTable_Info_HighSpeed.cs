@@ -57,18 +57,18 @@ public class ScoreTable_Info_HighSpeed : MonoBehaviour
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		// Layout rects are in 1920x1080 design units, scaled separately on each axis.
-		float x = (float)Screen.width / native_width;
-		float y = (float)Screen.height / native_height;
+		float x = Screen.width / native_width;
+		float y = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
 		// Exactly 800 pixels wide selects the landscape rect no matter the orientation.
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape)
 		{
-			if ((bool)GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
+			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
 			{
 				SendMessage("Button", SendMessageOptions.DontRequireReceiver);
 			}
 		}
-		else if ((bool)GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
+		else if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
 		{
 			SendMessage("Button", SendMessageOptions.DontRequireReceiver);
 		}

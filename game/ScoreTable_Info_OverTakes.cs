@@ -56,18 +56,18 @@ public class ScoreTable_Info_OverTakes : MonoBehaviour
 		GUI.depth = depth;
 		GUI.skin = guiSkin;
 		// Rects are authored for 1920x1080; e.g. a 3840x2160 screen doubles every rect.
-		float x = (float)Screen.width / native_width;
-		float y = (float)Screen.height / native_height;
+		float x = Screen.width / native_width;
+		float y = Screen.height / native_height;
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, new Vector3(x, y, 1f));
 		// An 800-wide screen uses the landscape rect regardless of orientation.
 		if (Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.Landscape)
 		{
-			if ((bool)GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
+			if (GUI.Button(new Rect(xPositionLandScape, yPositionLandScape, xSizeLandScape, ySizeLandScape), text, style_1))
 			{
 				SendMessage("Button", SendMessageOptions.DontRequireReceiver);
 			}
 		}
-		else if ((bool)GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
+		else if (GUI.Button(new Rect(xPositionPortrait, yPositionPortrait, xSizePortrait, ySizePortrait), text, style_1))
 		{
 			SendMessage("Button", SendMessageOptions.DontRequireReceiver);
 		}

@@ -101,7 +101,7 @@ public class ScoreTable_Info_Total : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         // F0 rounds to whole numbers, so 1549.6 shows as 1550.
-        this.text = ((float)Controller.total).ToString("F0");
+        this.text = Controller.total.ToString("F0");
     }
 
     public virtual void Main()

@@ -37,7 +37,7 @@ public class Selection_Info_TotalAmount : UnityEngine.MonoBehaviour
     {
         // The text is refreshed before drawing on every OnGUI pass, so balance changes show in the
         // same frame.
-        this.text = ((float)Controller.totalAmount).ToString("F0");
+        this.text = Controller.totalAmount.ToString("F0");
         UnityEngine.GUI.depth = this.depth;
         UnityEngine.GUI.skin = this.guiSkin;
         // The screen is scaled per axis from 1920x1080, e.g. 960x540 gives 0.5 and 0.5.
