@@ -13,22 +13,18 @@ public class Brake_Light : MonoBehaviour
 		if(Player.braking == false)
 		{
 			
-			int x = 0;
-			Vector3 place = transform.localScale; place.x = x; transform.localScale = place;
+			Vector3 scaleX = transform.localScale; scaleX.x = 0; transform.localScale = scaleX;
 			
-			int y = 0;
-			Vector3 height = transform.localScale;  height.y = y; transform.localScale = height;
+			Vector3 scaleY = transform.localScale; scaleY.y = 0; transform.localScale = scaleY;
 			
 		}
 		
 		if(Player.braking == true)
 		{
 			
-			float x = 0.001017407f;
-			Vector3 place = transform.localScale; place.x = x; transform.localScale = place;
+			Vector3 scaleX = transform.localScale; scaleX.x = 0.001017407f; transform.localScale = scaleX;
 			
-			float y = 0.001017407f;
-			Vector3 height = transform.localScale;  height.y = y; transform.localScale = height;
+			Vector3 scaleY = transform.localScale; scaleY.y = 0.001017407f; transform.localScale = scaleY;
 			
 		}
 		

@@ -18,25 +18,19 @@ public class CameraPosition : MonoBehaviour
 		if(Screen.width == 800 || Screen.orientation == ScreenOrientation.LandscapeLeft || Screen.orientation == ScreenOrientation.LandscapeRight || Screen.orientation == ScreenOrientation.Landscape)
 		{
 			
-			float x = 38.66f;
-			Vector3 place = transform.position; place.x = x; transform.position = place;
+			Vector3 place = transform.position; place.x = 38.66f; transform.position = place;
 			
-			float y = 1.16f;
-			Vector3 height = transform.position;  height.y = y; transform.position = height;
+			Vector3 height = transform.position;  height.y = 1.16f; transform.position = height;
 			
-			float z = - 7.9f;
-			Vector3 frontback = transform.position;  frontback.z = z; transform.position = frontback;
+			Vector3 frontback = transform.position;  frontback.z = -7.9f; transform.position = frontback;
 			
 		}else{
 			
-			float x = 37.72f;
-			Vector3 place = transform.position; place.x = x; transform.position = place;
+			Vector3 place = transform.position; place.x = 37.72f; transform.position = place;
 			
-			float y = 1.35f;
-			Vector3 height = transform.position;  height.y = y; transform.position = height;
+			Vector3 height = transform.position;  height.y = 1.35f; transform.position = height;
 			
-			float z = - 7.13f;
-			Vector3 frontback = transform.position;  frontback.z = z; transform.position = frontback;
+			Vector3 frontback = transform.position;  frontback.z = -7.13f; transform.position = frontback;
 			
 		}
 		

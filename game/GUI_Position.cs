@@ -19,25 +19,21 @@ public class GUI_Position: MonoBehaviour
 	if(Screen.width == 800 || Screen.orientation == ScreenOrientation.Landscape 
 	   || Screen.orientation == ScreenOrientation.LandscapeLeft
 	   || Screen.orientation == ScreenOrientation.LandscapeRight){
-			var x = xLandscape;
 			Vector3 position = transform.position;
-			position.x = x;
+			position.x = xLandscape;
 			transform.position = position;
 			
-			var y = yLandscape;
 			position = transform.position;
-			position.y = y;
+			position.y = yLandscape;
 			transform.position = position;
 				}else{
 				/* else Portrait */
-			var x = xPortrait;
 			Vector3 position = transform.position;
-			position.x = x;
+			position.x = xPortrait;
 			transform.position = position;
 			
-			var y = yPortrait;
 			position = transform.position;
-			position.y = y;
+			position.y = yPortrait;
 			transform.position = position;
 	} 
 		

@@ -18,58 +18,50 @@ public class Location_Button_BuyNow : MonoBehaviour
 	public void Update()
 	{
 		if(Controller.location==1 && Controller.location01==1){
-			float aux = 4;
 			Vector3 tmpPos = transform.position;
-			tmpPos.x = aux;
+			tmpPos.x = 4;
 			transform.position = tmpPos;
 		}
 		
 		if(Controller.location==1 && Controller.location01==0){
-			float aux = 0.5f;
 			Vector3 tmpPos = transform.position;
-			tmpPos.x = aux;
+			tmpPos.x = 0.5f;
 			transform.position = tmpPos;
 		}
 
 		if(Controller.location==2 && Controller.location02==1){
-			float aux = 4;
 			Vector3 tmpPos = transform.position;
-			tmpPos.x = aux;
+			tmpPos.x = 4;
 			transform.position = tmpPos;
 		}
 		
 		if(Controller.location==2 && Controller.location02==0){
-			float aux = 0.5f;
 			Vector3 tmpPos = transform.position;
-			tmpPos.x = aux;
+			tmpPos.x = 0.5f;
 			transform.position = tmpPos;
 		}
 
 		if(Controller.location==3 && Controller.location03==1){
-			float aux = 4;
 			Vector3 tmpPos = transform.position;
-			tmpPos.x = aux;
+			tmpPos.x = 4;
 			transform.position = tmpPos;
 		}
 		
 		if(Controller.location==3 && Controller.location03==0){
-			float aux = 0.5f;
 			Vector3 tmpPos = transform.position;
-			tmpPos.x = aux;
+			tmpPos.x = 0.5f;
 			transform.position = tmpPos;
 		}
 
 		if(Controller.location==4 && Controller.location04==1){
-			float aux = 4;
 			Vector3 tmpPos = transform.position;
-			tmpPos.x = aux;
+			tmpPos.x = 4;
 			transform.position = tmpPos;
 		}
 		
 		if(Controller.location==4 && Controller.location04==0){
-			float aux = 0.5f;
 			Vector3 tmpPos = transform.position;
-			tmpPos.x = aux;
+			tmpPos.x = 0.5f;
 			transform.position = tmpPos;
 		}
 

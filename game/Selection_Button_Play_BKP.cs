@@ -19,15 +19,13 @@ public class Selection_Button_Play_BKP : MonoBehaviour
 		if(Controller.player == 1 && Controller.player01 == 1)
 		{
 			
-			float x = 0.5f;
-			Vector3 place = transform.position; place.x = x; transform.position = place;
+			Vector3 place = transform.position; place.x = 0.5f; transform.position = place;
 		}
 		
 		if(Controller.player == 1 && Controller.player01 == 0)
 		{
 			
-			int x = 4;
-			Vector3 place = transform.position; place.x = x; transform.position = place;
+			Vector3 place = transform.position; place.x = 4; transform.position = place;
 		}
 		
 		#endregion
@@ -37,15 +35,13 @@ public class Selection_Button_Play_BKP : MonoBehaviour
 		if(Controller.player == 2 && Controller.player02 == 1)
 		{
 			
-			float x = 0.5f;
-			Vector3 place = transform.position; place.x = x; transform.position = place;
+			Vector3 place = transform.position; place.x = 0.5f; transform.position = place;
 		}
 		
 		if(Controller.player == 2 && Controller.player02 == 0)
 		{
 			
-			int x = 4;
-			Vector3 place = transform.position; place.x = x; transform.position = place;
+			Vector3 place = transform.position; place.x = 4; transform.position = place;
 		}
 		
 		#endregion
@@ -55,15 +51,13 @@ public class Selection_Button_Play_BKP : MonoBehaviour
 		if(Controller.player == 3 && Controller.player03 == 1)
 		{
 			
-			float x = 0.5f;
-			Vector3 place = transform.position; place.x = x; transform.position = place;
+			Vector3 place = transform.position; place.x = 0.5f; transform.position = place;
 		}
 		
 		if(Controller.player == 3 && Controller.player03 == 0)
 		{
 			
-			int x = 4;
-			Vector3 place = transform.position; place.x = x; transform.position = place;
+			Vector3 place = transform.position; place.x = 4; transform.position = place;
 		}
 		
 		#endregion
@@ -73,15 +67,13 @@ public class Selection_Button_Play_BKP : MonoBehaviour
 		if(Controller.player == 4 && Controller.player04 == 1)
 		{
 			
-			float x = 0.5f;
-			Vector3 place = transform.position; place.x = x; transform.position = place;
+			Vector3 place = transform.position; place.x = 0.5f; transform.position = place;
 		}
 		
 		if(Controller.player == 4 && Controller.player04 == 0)
 		{
 			
-			int x = 4;
-			Vector3 place = transform.position; place.x = x; transform.position = place;
+			Vector3 place = transform.position; place.x = 4; transform.position = place;
 		}
 		
 		#endregion

@@ -53,8 +53,7 @@ public class SmoothFollow : UnityEngine.MonoBehaviour
         // The camera is placed distance units behind the target along the damped yaw only; pitch
         // and roll are ignored.
         this.transform.position = this.transform.position - currentRotation * UnityEngine.Vector3.forward * this.distance;
-        float y = currentHeight;
-        UnityEngine.Vector3 position = this.transform.position; position.y = y;
+        UnityEngine.Vector3 position = this.transform.position; position.y = currentHeight;
         this.transform.position = position;
         // LookAt runs last, so the camera aims at the final position.
         this.transform.LookAt(this.target);

@@ -17,28 +17,24 @@ public class Test : UnityEngine.MonoBehaviour
         // An 800-pixel width counts as landscape. The later LandscapeLeft check repeats this one.
         if (UnityEngine.Screen.width == 800 || UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft)
         {
-            float width_ = 0.66f;
-            UnityEngine.Vector3 scale = this.transform.localScale; scale.x = width_;
+            UnityEngine.Vector3 scale = this.transform.localScale; scale.x = 0.66f;
             this.transform.localScale = scale;
         }
         if (UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeRight)
         {
-            float width_ = 0.66f;
-            UnityEngine.Vector3 scale = this.transform.localScale; scale.x = width_;
+            UnityEngine.Vector3 scale = this.transform.localScale; scale.x = 0.66f;
             this.transform.localScale = scale;
         }
         if (UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.LandscapeLeft)
         {
-            float width_ = 0.66f;
-            UnityEngine.Vector3 scale = this.transform.localScale; scale.x = width_;
+            UnityEngine.Vector3 scale = this.transform.localScale; scale.x = 0.66f;
             this.transform.localScale = scale;
         }
         if (UnityEngine.Screen.orientation == UnityEngine.ScreenOrientation.Portrait)
         {
             // A zero x scale collapses the object in portrait. Other orientations keep the last
             // scale set.
-            float width_ = 0;
-            UnityEngine.Vector3 scale = this.transform.localScale; scale.x = width_;
+            UnityEngine.Vector3 scale = this.transform.localScale; scale.x = 0;
             this.transform.localScale = scale;
         }
     }

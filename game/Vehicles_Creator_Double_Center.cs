@@ -17,25 +17,22 @@ public class Vehicles_Creator_Double_Center : MonoBehaviour
 		int positionX = Random.Range(1, 4);
 			if (positionX == 1)
 			{
-				float x = position01;
-				Vector3 y = transform.position;
-				y.x = x;
-				transform.position = y;
+				Vector3 position = transform.position;
+				position.x = position01;
+				transform.position = position;
 			}
 
 			if (positionX == 2)
 			{
-				float x = position02;
-				Vector3 y = transform.position;
-				y.x = x;
-				transform.position = y;
+				Vector3 position = transform.position;
+				position.x = position02;
+				transform.position = position;
 			}
             if (positionX == 3)
 			{
-				float x = position03;
-				Vector3 y = transform.position;
-				y.x = x;
-				transform.position = y;
+				Vector3 position = transform.position;
+				position.x = position03;
+				transform.position = position;
 			}
 	}
 }

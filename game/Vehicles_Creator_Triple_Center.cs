@@ -14,18 +14,16 @@ public class Vehicles_Creator_Triple_Center : MonoBehaviour
         int positionX = Random.Range(1, 3);
         if (positionX == 1)
         {
-            float x = position01;
-            Vector3 y = transform.position;
-            y.x = x;
-            transform.position = y;
+            Vector3 position = transform.position;
+            position.x = position01;
+            transform.position = position;
         }
 
         if (positionX == 2)
         {
-            float x = position02;
-            Vector3 y = transform.position;
-            y.x = x;
-            transform.position = y;
+            Vector3 position = transform.position;
+            position.x = position02;
+            transform.position = position;
         }
     }
 }
