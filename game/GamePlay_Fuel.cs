@@ -70,18 +70,12 @@ public class GamePlay_Fuel : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (fuel <= 100)
-		{
-		}
-		else
+		if (fuel > 100)
 		{
 			fuel = 100;
 		}
 		// Below 0.1 counts as empty. At 2 units per second a full tank lasts about 50 seconds.
-		if (fuel >= 0.1f)
-		{
-		}
-		else
+		if (fuel < 0.1f)
 		{
 			if (Controller.canPlay == true && Controller.fuel == true)
 			{

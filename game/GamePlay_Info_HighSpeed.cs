@@ -78,7 +78,7 @@ public class GamePlay_Info_HighSpeed : MonoBehaviour
 	{
 		// Only speeds strictly above 40 count, and the crash flag is the sole stop, unlike the
 		// distance label, which also requires canPlay.
-		if (!Controller.crashed && !(Controller.player_speed <= 40))
+		if (!Controller.crashed && Controller.player_speed > 40)
 		{
 			// Accumulates speed times frame time, e.g. speed 60 for 0.5 s adds 30.
 			Controller.highSpeed += Controller.player_speed * Time.deltaTime;

@@ -74,13 +74,13 @@ public class Selection_BuyNow : MonoBehaviour
 	public void Button()
 	{
 
-		if(Controller.player == 2)if(!(Controller.totalAmount <= Controller.player02Price)){Controller.totalAmount -= Controller.player02Price; Controller.player02 = 1; audio.Play();
+		if(Controller.player == 2)if(Controller.totalAmount > Controller.player02Price){Controller.totalAmount -= Controller.player02Price; Controller.player02 = 1; audio.Play();
 		}else{ Instantiate(question_Buy); }
 		
-		if(Controller.player == 3)if(!(Controller.totalAmount <= Controller.player03Price)){Controller.totalAmount -= Controller.player03Price; Controller.player03 = 1; audio.Play();
+		if(Controller.player == 3)if(Controller.totalAmount > Controller.player03Price){Controller.totalAmount -= Controller.player03Price; Controller.player03 = 1; audio.Play();
 		}else{ Instantiate(question_Buy); }
 		
-		if(Controller.player == 4)if(!(Controller.totalAmount <= Controller.player04Price)){Controller.totalAmount -= Controller.player04Price; Controller.player04 = 1; audio.Play();
+		if(Controller.player == 4)if(Controller.totalAmount > Controller.player04Price){Controller.totalAmount -= Controller.player04Price; Controller.player04 = 1; audio.Play();
 		}else{ Instantiate(question_Buy); }
 	}	
 }
