@@ -11,7 +11,6 @@ public class ChartboostAdTest : MonoBehaviour {
 	/// </summary>
 	private float _buttonWidth = (Mathf.Min(Screen.height, Screen.width) - 40f) / 3f;
 	private float _buttonHeight = 60f;
-	// Update is called once per frame
 	void OnGUI () {
 		if(GUI.Button(new Rect(10f, 100f, _buttonWidth, _buttonHeight), "Load Interstitial\nAnd Show")) {
 			ChartboostAd.Instance().LoadInterstitialAd();
