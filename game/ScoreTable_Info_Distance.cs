@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Results-table copy of the distance label; it only reads the total, so the figure stays frozen

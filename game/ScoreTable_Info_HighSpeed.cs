@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Results-table high-speed figure; read-only, so it shows the value reached when accumulation

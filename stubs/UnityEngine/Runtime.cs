@@ -139,9 +139,3 @@ namespace UnityEngine
 		public static void Log(object message) { System.Console.WriteLine(message); }
 	}
 }
-
-namespace UnityEngine.SceneManagement
-{
-	// Empty: the scripts only name this namespace in a using.
-	public static class SceneManager { }
-}
